@@ -1,4 +1,3 @@
-using System;
 using System.Globalization;
 
 using metadata = SOLLAVEX.CRM.metadata;
@@ -26,19 +25,6 @@ namespace SOLLAVEX.CRM
         /// <param name="isLead">True for a Lead field (LeadId=), false for a Contact field (ContactId=).</param>
         public CustomFieldDescriptor(string objectName, string fieldName, string description, string helpText, string label, int port, string phoneField, bool isLead)
         {
-            if (string.IsNullOrEmpty(objectName))
-            {
-                throw new ArgumentException("An object name is required.", "objectName");
-            }
-            if (string.IsNullOrEmpty(fieldName))
-            {
-                throw new ArgumentException("A field name is required.", "fieldName");
-            }
-            if (string.IsNullOrEmpty(phoneField))
-            {
-                throw new ArgumentException("A phone field is required.", "phoneField");
-            }
-
             customField = new metadata.CustomField();
             customField.fullName = objectName + "." + fieldName + "__c";
             customField.label = label;
