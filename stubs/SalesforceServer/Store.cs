@@ -281,7 +281,7 @@ namespace SalesforceServer
 
         /// <summary>
         /// Loads the data file: &lt;salesforce&gt; with &lt;org id apiEnabled&gt;&lt;user name password token/&gt;
-        /// (and optionally &lt;CustomField fullName label formula/&gt;) elements, then Account, Contact, Lead
+        /// elements, then Account, Contact, Lead
         /// (and Task) elements whose attributes are the record's fields; Id is optional.
         /// </summary>
         public static Store Load(string path)
@@ -303,12 +303,6 @@ namespace SalesforceServer
                     };
                     foreach (var u in e.Elements("user"))
                         org.Users.Add(new User { Name = Required(u, "name"), Password = (string)u.Attribute("password") ?? "", Token = (string)u.Attribute("token") ?? "", Org = org });
-                    foreach (var f in e.Elements("CustomField"))
-                    {
-                        var field = new CustomField();
-                        foreach (var a in f.Attributes()) field.Values[a.Name.LocalName] = a.Value;
-                        org.CustomFields[Required(f, "fullName")] = field;
-                    }
                     store.Orgs.Add(org);
                     continue;
                 }
