@@ -152,7 +152,6 @@ namespace SalesforceServer
         {
             var objects = op.Elements(E("sObjects")).ToList();
             if (objects.Count == 0) throw new FaultException("MISSING_ARGUMENT", "create needs at least one sObjects element");
-            if (objects.Count > 200) throw new FaultException("EXCEEDED_ID_LIMIT", "record limit reached. cannot submit more than 200 records into this call");
             var records = objects.Select(ReadSObject).ToList();   // every record is read before any is stored
 
             var sb = new StringBuilder("<createResponse xmlns=\"" + EnterpriseNs + "\">");
@@ -218,31 +217,9 @@ namespace SalesforceServer
                 if (IsNil(f) || f.Value == "") continue;   // the generated proxies send every unset field as xsi:nil
                 if (!type.IsCreateable(field))
                     throw new FaultException("INVALID_FIELD_FOR_INSERT_UPDATE", "Unable to create/update fields: " + field + ". Please check the security settings of this field.");
-                r[field] = Value(type.Kind(field), field, f.Value);
+                r[field] = f.Value;
             }
             return r;
-        }
-
-        /// <summary>Checks a typed value as the WSDL's schema types would, and returns it in stored form.</summary>
-        static string Value(FieldKind kind, string field, string text)
-        {
-            switch (kind)
-            {
-                case FieldKind.Date:
-                    DateTime d;
-                    var date = text.Trim();
-                    if (date.Length >= 10 && DateTime.TryParseExact(date.Substring(0, 10), "yyyy-MM-dd", CultureInfo.InvariantCulture, DateTimeStyles.None, out d)
-                        && (date.Length == 10 || date.Substring(10) == "Z" || System.Text.RegularExpressions.Regex.IsMatch(date.Substring(10), @"^[+-]\d\d:\d\d$")))
-                        return date.Substring(0, 10);
-                    throw new FaultException("", "'" + text + "' is not a valid value for the type xsd:date (field " + field + ")") { ClientFault = true };
-                case FieldKind.Int:
-                    int i;
-                    if (int.TryParse(text.Trim(), NumberStyles.AllowLeadingSign, CultureInfo.InvariantCulture, out i))
-                        return i.ToString(CultureInfo.InvariantCulture);
-                    throw new FaultException("", "'" + text + "' is not a valid value for the type xsd:int (field " + field + ")") { ClientFault = true };
-                default:
-                    return text;
-            }
         }
     }
 }

@@ -99,16 +99,11 @@ namespace SalesforceServer
                 foreach (var item in items)
                 {
                     AsyncOp op;
-                    var name = string.IsNullOrEmpty(item.Field.FullName) ? item.CurrentName : item.Field.FullName;
                     if (string.IsNullOrEmpty(item.CurrentName) || !org.CustomFields.ContainsKey(item.CurrentName))
                         op = NewOp("INVALID_CROSS_REFERENCE_KEY", "No CustomField named " + item.CurrentName + " found");
-                    else if (!string.Equals(name, item.CurrentName, StringComparison.OrdinalIgnoreCase) && org.CustomFields.ContainsKey(name))
-                        op = NewOp("DUPLICATE_DEVELOPER_NAME", "There is already a field named " + FieldName(name) + " on " + ObjectName(name) + ".");
                     else
                     {
-                        item.Field.Values["fullName"] = name;
-                        org.CustomFields.Remove(item.CurrentName);
-                        org.CustomFields[name] = item.Field;
+                        org.CustomFields[item.CurrentName] = item.Field;
                         op = NewOp(null, null);
                         Print("updated CustomField " + item.Field);
                     }

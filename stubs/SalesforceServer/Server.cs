@@ -222,29 +222,9 @@ namespace SalesforceServer
             string code = f.ClientFault ? "soapenv:Client" : "sf:" + f.Code;
             string text = f.ClientFault || f.Code == "" ? f.Message : f.Code + ": " + f.Message;
             // Salesforce's faults carry a detail (without one, the .NET/Mono client raises SoapHeaderException).
-            string detail = "";
-            if (!f.ClientFault)
-            {
-                var kind = FaultKind(f.Code);
-                detail = "<detail><sf:" + kind + " xsi:type=\"sf:" + kind + "\">" + Elem("sf:exceptionCode", f.Code)
-                    + Elem("sf:exceptionMessage", f.Message) + "</sf:" + kind + "></detail>";
-            }
+            string detail = f.ClientFault ? "" : "<detail><sf:fault>" + Elem("sf:exceptionCode", f.Code) + Elem("sf:exceptionMessage", f.Message) + "</sf:fault></detail>";
             return Envelope("<soapenv:Fault xmlns:sf=\"" + (metadata ? MetadataNs : EnterpriseFaultNs) + "\">"
                 + "<faultcode>" + Esc(code) + "</faultcode><faultstring>" + Esc(text) + "</faultstring>" + detail + "</soapenv:Fault>");
-        }
-
-        static string FaultKind(string code)
-        {
-            switch (code)
-            {
-                case "INVALID_LOGIN": case "API_DISABLED_FOR_ORG": return "LoginFault";
-                case "MALFORMED_QUERY": return "MalformedQueryFault";
-                case "INVALID_FIELD": case "INVALID_FIELD_FOR_INSERT_UPDATE": return "InvalidFieldFault";
-                case "INVALID_TYPE": return "InvalidSObjectFault";
-                case "INVALID_QUERY_LOCATOR": return "InvalidQueryLocatorFault";
-                case "INVALID_ID_FIELD": return "InvalidIdFault";
-                default: return "UnexpectedErrorFault";
-            }
         }
 
         /// <summary>Escapes text for element content and attribute values.</summary>

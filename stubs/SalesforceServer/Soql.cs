@@ -3,7 +3,7 @@
 //   select f1, f2 from Contact|Lead|Account|Task [where condition]
 //   condition: term (and term)* | term (or term)*      (mixing and/or needs parentheses, as in SOQL)
 //   term:      ( condition ) | field = literal | field like 'pattern'
-//   literal:   'text' (escapes \' \\ \" \n \r \t \b \f, and \% \_ in like) | true | false
+//   literal:   'text' (escapes \' and \\) | true | false
 // Text compares case-insensitively, as SOQL does ('' matches an empty field); ids compare on their 15-character form.
 using System;
 using System.Collections.Generic;
@@ -27,9 +27,6 @@ namespace SalesforceServer
         Func<Record, bool> where;
 
         public bool Matches(Record r) { return where == null || where(r); }
-
-        // Escaped wildcards are kept apart from real ones while parsing.
-        const char LiteralPercent = '\uE000', LiteralUnderscore = '\uE001';
 
         enum T { Ident, String, LParen, RParen, Comma, Equals, End }
 
@@ -82,18 +79,8 @@ namespace SalesforceServer
                         if (d != '\\') { sb.Append(d); continue; }
                         if (i >= s.Length) throw Malformed("unterminated string literal starting at column " + (start + 1));
                         char e = s[i++];
-                        switch (e)
-                        {
-                            case '\'': case '\\': case '"': sb.Append(e); break;
-                            case 'n': sb.Append('\n'); break;
-                            case 'r': sb.Append('\r'); break;
-                            case 't': sb.Append('\t'); break;
-                            case 'b': sb.Append('\b'); break;
-                            case 'f': sb.Append('\f'); break;
-                            case '%': sb.Append(LiteralPercent); break;
-                            case '_': sb.Append(LiteralUnderscore); break;
-                            default: throw Malformed("invalid escape sequence \\" + e + " at column " + (i - 1));
-                        }
+                        if (e != '\'' && e != '\\') throw Malformed("invalid escape sequence \\" + e + " at column " + (i - 1));
+                        sb.Append(e);
                     }
                     list.Add(new Token { Kind = T.String, Text = sb.ToString(), Pos = start });
                 }
@@ -159,12 +146,7 @@ namespace SalesforceServer
             Type = Schema.Find(typeName);
             if (Type == null) throw new SoqlException("INVALID_TYPE", "sObject type '" + typeName + "' is not supported.");
             Fields = new List<string>();
-            foreach (var n in names)
-            {
-                var f = Field(n);
-                if (Fields.Contains(f)) throw new SoqlException("MALFORMED_QUERY", "duplicate field selected: " + f);
-                Fields.Add(f);
-            }
+            foreach (var n in names) Fields.Add(Field(n));
             if (Peek.Is("where"))
             {
                 pos++;
@@ -222,18 +204,13 @@ namespace SalesforceServer
                 var wanted = value.Is("true");
                 return r => string.Equals(r[field], "true", StringComparison.OrdinalIgnoreCase) == wanted;
             }
-            if (value.Kind != T.String)
-            {
-                if (value.Is("true") || value.Is("false"))
-                    throw new SoqlException("INVALID_FIELD", "value of filter criterion for field '" + field + "' must be of type " + (kind == FieldKind.Int ? "double" : "string") + " and should be enclosed in quotes");
-                throw Unexpected(value);
-            }
+            if (value.Kind != T.String) throw Unexpected(value);
             if (like)
             {
                 var regex = LikeRegex(value.Text);
                 return r => r[field] != null && regex.IsMatch(r[field]);
             }
-            var text = Plain(value.Text);
+            var text = value.Text;
             if (kind == FieldKind.Id || kind == FieldKind.Reference)
             {
                 var key = Store.Key(text);
@@ -243,11 +220,6 @@ namespace SalesforceServer
             return r => r[field] != null && string.Equals(r[field], text, StringComparison.OrdinalIgnoreCase);
         }
 
-        static string Plain(string s)
-        {
-            return s.Replace(LiteralPercent, '%').Replace(LiteralUnderscore, '_');
-        }
-
         static Regex LikeRegex(string pattern)
         {
             var sb = new StringBuilder("^");
@@ -255,7 +227,7 @@ namespace SalesforceServer
             {
                 if (c == '%') sb.Append(".*");
                 else if (c == '_') sb.Append('.');
-                else sb.Append(Regex.Escape(Plain(c.ToString())));
+                else sb.Append(Regex.Escape(c.ToString()));
             }
             sb.Append('$');
             return new Regex(sb.ToString(), RegexOptions.IgnoreCase | RegexOptions.Singleline | RegexOptions.CultureInvariant);
