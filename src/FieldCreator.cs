@@ -17,8 +17,8 @@ namespace SOLLAVEX.CRM
         {
             this.metadataBinding = metadataBinding;
 
-            // The handlers are attached to the shared binding. Every FieldCreator built on the
-            // same binding adds another pair, and each pair reacts to every completion.
+            // The handlers are attached to the shared binding, so the session builds one
+            // FieldCreator beside it and uses it for every start and reload.
             this.metadataBinding.createCompleted += metadataBinding_createCompleted;
             this.metadataBinding.updateCompleted += metadataBinding_updateCompleted;
         }

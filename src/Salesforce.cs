@@ -17,6 +17,7 @@ namespace SOLLAVEX.CRM
     {
         enterprise.SforceService binding;
         metadata.MetadataService metadataBinding;
+        FieldCreator fieldCreator;
         bool isActive;
 
         private static string escapeQueryValue(string value)
@@ -98,6 +99,7 @@ namespace SOLLAVEX.CRM
 
             metadataBinding = new metadata.MetadataService();
             metadataBinding.Timeout = 10000;
+            fieldCreator = new FieldCreator(metadataBinding);
         }
 
         public bool IsActive { get { return isActive; } }
@@ -156,7 +158,6 @@ namespace SOLLAVEX.CRM
 
         public void CreateCustomFields(int port)
         {
-            FieldCreator fieldCreator = new FieldCreator(metadataBinding);
             fieldCreator.CreateCustomFields(port);
         }
 

@@ -1,6 +1,8 @@
 using System;
 using System.Globalization;
 using System.IO;
+using System.Text.RegularExpressions;
+using System.Threading;
 using Xunit;
 
 namespace SOLLAVEX.CRM.Tests
@@ -67,18 +69,20 @@ namespace SOLLAVEX.CRM.Tests
 		public void ASecondStartUpdatesTheCustomFields()
 		{
 			var fields = fixture.Server.Store.Orgs[0].CustomFields;
+			Func<int, int> fieldsStoredSince = printed => Regex.Matches(fixture.Output.Substring(printed), "(stored|updated) CustomField").Count;
 			fixture.ResetConfiguration();
 			using (var host = new Host())
 			{
+				int printed = fixture.Output.Length;
 				host.Call(plugin => plugin.Start());
-				Assert.True(PluginFixture.Eventually(() => fields.Count == 9));
-			}
+				Assert.True(PluginFixture.Eventually(() => fieldsStoredSince(printed) == 9));
 
-			fixture.ResetConfiguration("OutboundCallsPort", "15535");
-			using (var host = new Host())
-			{
+				fixture.ResetConfiguration("OutboundCallsPort", "15535");
+				printed = fixture.Output.Length;
 				host.Call(plugin => plugin.Start());
 				Assert.True(PluginFixture.Eventually(() => fields["Lead.Call_via_BRIVOLIA_Phone__c"].Formula.Contains("localhost:15535")));
+				Thread.Sleep(1000);
+				Assert.Equal(9, Regex.Matches(fixture.Output.Substring(printed), "updated CustomField").Count);
 			}
 			Assert.Equal(9, fields.Count);
 		}
