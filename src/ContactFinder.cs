@@ -39,6 +39,13 @@ namespace SOLLAVEX.CRM
 		{
 			binding.queryCompleted -= new queryCompletedEventHandler(binding_queryCompleted);
 			binding.queryMoreCompleted -= new queryMoreCompletedEventHandler(binding_queryMoreCompleted);
+			foreach (AutoResetEvent waitHandle in waitHandles)
+			{
+				if (waitHandle != null)
+				{
+					waitHandle.Close();
+				}
+			}
 		}
 
 		#region Private methods
@@ -122,8 +129,8 @@ namespace SOLLAVEX.CRM
 				}
 				else // If this is attempt to match e.g. 0203260123 and 4123056699, we take last 7 nah digits and compare then i.e 3260123 to 3056699
 				{
-					return this.contactNumber.EndsWith(
-						telephone.Length > maxCompareLength ? telephone.Substring(telephone.Length - maxCompareLength) : telephone);
+					return telephone.Length >= maxCompareLength && this.contactNumber.EndsWith(
+						telephone.Substring(telephone.Length - maxCompareLength));
 				}
 			}
 

@@ -154,7 +154,7 @@ namespace SOLLAVEX.CRM
                             metadataBinding.updateAsync(new[] { updateMetadata }, customFieldDescriptors[i]);
                         }
                         else
-                            throw new ApplicationException(string.Format("Custom field creation failed - StatusCode = {0} - Message = {1}", result[i].statusCode, result[i].message));
+                            LogHelper.Log("Salesforce.log", string.Format("Custom field creation failed - StatusCode = {0} - Message = {1}", result[i].statusCode, result[i].message));
                     }
                 }
             }

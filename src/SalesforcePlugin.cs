@@ -73,15 +73,15 @@ namespace SOLLAVEX.CRM
 									}
 									else if (parameter.StartsWith("Destination=") && parameter.Length > 12)
 									{
-										destination = parameter.Substring(12).Replace("%20", " ");
+										destination = Uri.UnescapeDataString(parameter.Substring(12));
 									}
 									else if (parameter.StartsWith("LeadId=") && parameter.Length > 7)
 									{
-										leadId = parameter.Substring(7).Replace("%20", " ");
+										leadId = Uri.UnescapeDataString(parameter.Substring(7));
 									}
 									else if (parameter.StartsWith("ContactId=") && parameter.Length > 10)
 									{
-										contactId = parameter.Substring(10).Replace("%20", " ");
+										contactId = Uri.UnescapeDataString(parameter.Substring(10));
 									}
 								}
 
@@ -92,9 +92,9 @@ namespace SOLLAVEX.CRM
 										throw new ApplicationException(LocalizedResourceManager.GetString("Salesforce Plugin", "SalesforcePlugin.Error.DestinationIsEmpty"));
 									}
 
+									Contact contact = null;
 									try
 									{
-										Contact contact = null;
 										if (!string.IsNullOrEmpty(leadId))
 										{
 											contact = session.GetContactInformationByLeadId(destination, leadId);
@@ -107,15 +107,14 @@ namespace SOLLAVEX.CRM
 										{
 											contact = session.GetContactInformation(destination, true);
 										}
-
-										LogHelper.Log("Salesforce.log", "Requesting outbound call to destination: " + destination);
-										OnOutboundCallRequest(this, contact != null ? contact : new Contact(destination));
 									}
 									catch(Exception ex)
 									{
 										LogHelper.Log("Salesforce.log", "Could not find contact for destination '" + destination + "': " + ErrorHelper.GetErrorDescription(ex));
-										OnOutboundCallRequest(this, new Contact(destination));
 									}
+
+									LogHelper.Log("Salesforce.log", "Requesting outbound call to destination: " + destination);
+									OnOutboundCallRequest(this, contact != null ? contact : new Contact(destination));
 
 									resultHTML = string.Format(
 										LocalizedResourceManager.GetString("Salesforce Plugin", "SalesforcePlugin.Information.OutboundCallInProgress"),

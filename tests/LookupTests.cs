@@ -37,9 +37,9 @@ namespace SOLLAVEX.CRM.Tests
 		[Fact]
 		public void ALongNumberMatchesByItsLastMaxCompareLengthDigits()
 		{
-			// 99912345 comes first and shares only the last five digits; 12345 is all there
+			// 99912345 comes first and shares only the last five digits; 12345 is shorter than seven
 			Assert.Equal("Long", lookup("0011112345", "MaxCompareLength", "5").LastName);
-			Assert.Equal("Short", lookup("0011112345").LastName);
+			Assert.Null(lookup("0011112345"));
 		}
 
 		[Fact]
