@@ -57,8 +57,8 @@ namespace SOLLAVEX.CRM
                 }
                 else
                 {
-                    enterprise.Lead contact = result.records[0] as enterprise.Lead;
-                    return contact.Id;
+                    enterprise.Lead lead = result.records[0] as enterprise.Lead;
+                    return lead.Id;
                 }
             }
             else
@@ -218,7 +218,7 @@ namespace SOLLAVEX.CRM
             // the contact always gets an AccountId.
             if (string.IsNullOrEmpty(accountId))
             {
-                enterprise.Account newAccount = new SOLLAVEX.CRM.enterprise.Account();
+                enterprise.Account newAccount = new enterprise.Account();
 
                 newAccount.Name = contact.Company;
 
