@@ -47,8 +47,8 @@ namespace SOLLAVEX.CRM
         /// Builds HYPERLINK(url, phone) where url is
         /// "http://localhost:port/?UserAccount=" &amp; $User.Username &amp; "&amp;Destination=" &amp; phone &amp; "&amp;ContactId=" &amp; Id.
         /// The query has exactly the three parameters the listener expects, so split on '?' and
-        /// '&amp;' the path gives four parts. Values are not URL-encoded: the listener decodes
-        /// only %20, which is how the browser sends the spaces of a phone number.
+        /// '&amp;' the path gives four parts. Values are not URL-encoded: the browser sends the
+        /// spaces of a phone number as %20, and the listener decodes each parameter.
         /// </summary>
         private static string buildFormula(int port, string phoneField, bool isLead)
         {
