@@ -8,7 +8,7 @@ using SOLLAVEX.CRM.enterprise;
 namespace SOLLAVEX.CRM
 {
 	/// <summary>
-	/// The ContactFinder class performs contact search and manipuLate phone numbers
+	/// The ContactFinder class performs contact search and manipulates phone numbers
 	/// </summary>
 	public class ContactFinder: IDisposable
 	{
@@ -127,7 +127,7 @@ namespace SOLLAVEX.CRM
 					// In this case just exact comparision
 					return this.contactNumber == telephone;
 				}
-				else // If this is attempt to match e.g. 0203260123 and 4123056699, we take last 7 nah digits and compare then i.e 3260123 to 3056699
+				else // If this is attempt to match e.g. 0203260123 and 4123056699, we take last 7 digits and compare then i.e 3260123 to 3056699
 				{
 					return telephone.Length >= maxCompareLength && this.contactNumber.EndsWith(
 						telephone.Substring(telephone.Length - maxCompareLength));
@@ -555,7 +555,7 @@ namespace SOLLAVEX.CRM
 			else
 			{
 				// get last two digits to use the LIKE operator and let Salesforce find anything with those digits
-				string theNumber = contactNumber.Length > 2 ? contactNumber.Substring(contactNumber.Length - 2) : contactNumber;
+				string lastTwoDigits = contactNumber.Length > 2 ? contactNumber.Substring(contactNumber.Length - 2) : contactNumber;
 
 				// Search match ending with the same digits among contacts and leads
 				if (this.configurationManager.GetValue("Salesforce Plug-in", "LookupContacts", "True") == "True")
@@ -563,7 +563,7 @@ namespace SOLLAVEX.CRM
 					this.binding.queryAsync(
 					string.Format(
 "select FirstName, LastName, Title, Email, MailingCity, MailingCountry, MailingPostalCode, MailingState, MailingStreet, AssistantPhone, Fax, HomePhone, MobilePhone, OtherPhone, Phone, AccountId from Contact where AssistantPhone like '%{0}' or Fax like '%{0}' or HomePhone like '%{0}' or MobilePhone like '%{0}' or OtherPhone like '%{0}' or Phone like '%{0}' or AssistantPhone = 'skype:{1}' or Fax = 'skype:{1}' or HomePhone = 'skype:{1}' or MobilePhone = 'skype:{1}' or OtherPhone = 'skype:{1}' or Phone = 'skype:{1}'",
-							escapeSoql(theNumber), escapeSoql(contactNumber)),
+							escapeSoql(lastTwoDigits), escapeSoql(contactNumber)),
 						QueryTypes.Contact);
 				}
 				else
@@ -577,7 +577,7 @@ namespace SOLLAVEX.CRM
 					this.binding.queryAsync(
 						string.Format(
 							"select FirstName, LastName, Company, Title, Email, City, Country, PostalCode, State, Street, Fax, MobilePhone, Phone from Lead where IsConverted = false and (Fax like '%{0}' or MobilePhone like '%{0}' or Phone like '%{0}' or Fax = 'skype:{1}' or MobilePhone = 'skype:{1}' or Phone = 'skype:{1}')",
-							escapeSoql(theNumber), escapeSoql(contactNumber)),
+							escapeSoql(lastTwoDigits), escapeSoql(contactNumber)),
 						QueryTypes.Lead);
 				}
 				else
