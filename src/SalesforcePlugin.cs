@@ -315,15 +315,15 @@ namespace SOLLAVEX.CRM
 			{
 				string newUserName = configurationManager.GetValue("Salesforce Plug-in", "UserName", "");
 				string newPassword = configurationManager.GetCryptedValue("Salesforce Plug-in", "Password", "");
-				string newSecurity = configurationManager.GetValue("Salesforce Plug-in", "SecurityToken", "");
+				string newSecurityToken = configurationManager.GetValue("Salesforce Plug-in", "SecurityToken", "");
 
-				if (this.userName != newUserName || this.password != newPassword || this.securityToken != newSecurity)
+				if (this.userName != newUserName || this.password != newPassword || this.securityToken != newSecurityToken)
 				{
 					userName = newUserName;
 					password = newPassword;
-					securityToken = newSecurity;
+					securityToken = newSecurityToken;
 
-					// Execute new login attempt if userName, password or spare was changed
+					// Execute new login attempt if userName, password or security token was changed
 					session.Login(this.userName, this.password, this.securityToken);
 				}
 
@@ -343,7 +343,7 @@ namespace SOLLAVEX.CRM
 		{
 			get
 			{
-				return configurationManager.GetValue("Salesforce Plug-in", "StoreCallInformation", "True") == "True" ? true : false;
+				return configurationManager.GetValue("Salesforce Plug-in", "StoreCallInformation", "True") == "True";
 			}
 			set
 			{
